@@ -4,6 +4,11 @@ namespace BreakthroughApp.Model {
 	enum BoardTTEntryType:byte {
 		ExactValue,Lowerbound,Upperbound
 	}
+
+	struct BoardTTEntry {
+		internal int Depth,Value;
+		internal BoardTTEntryType Type;
+	}
 	
 	/// <summary>
 	/// Position cache keyed by a ulong.

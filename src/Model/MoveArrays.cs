@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+
 namespace BreakthroughApp.Model {
     /// <summary>
     /// These static tables are not filled here, so they stay null until assigned.
@@ -7,5 +9,9 @@ namespace BreakthroughApp.Model {
         internal static byte[] BlackPawnTotalMoves;
         internal static GamePieceMoveSet[] WhitePawnMoves;
         internal static byte[] WhitePawnTotalMoves;
+    }
+
+    internal class GamePieceMoveSet {
+        internal List<byte> Moves=new List<byte>();
     }
 }
