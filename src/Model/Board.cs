@@ -11,26 +11,21 @@ namespace BreakthroughApp.Model {
         internal GamePieceColor? Winner;
 
         static Board() {
-            MoveArrays.WhitePawnMoves=new GamePieceMoveSet[64];
-            MoveArrays.WhitePawnTotalMoves=new byte[64];
-            MoveArrays.BlackPawnMoves=new GamePieceMoveSet[64];
-            MoveArrays.BlackPawnTotalMoves=new byte[64];
-            for(int I=0;I<64;I++) {
-                MoveArrays.WhitePawnMoves[I]=Steps(I,I-8);
-                MoveArrays.WhitePawnTotalMoves[I]=(byte)MoveArrays.WhitePawnMoves[I].Moves.Count;
-                MoveArrays.BlackPawnMoves[I]=Steps(I,I+8);
-                MoveArrays.BlackPawnTotalMoves[I]=(byte)MoveArrays.BlackPawnMoves[I].Moves.Count;
-            }
+            MoveArrays.WhitePawnMoves=Steps(-8,out MoveArrays.WhitePawnTotalMoves);
+            MoveArrays.BlackPawnMoves=Steps(8,out MoveArrays.BlackPawnTotalMoves);
         }
 
-        static GamePieceMoveSet Steps(int From,int Ahead) {
-            GamePieceMoveSet Set=new GamePieceMoveSet();
-            if(Ahead>=0&&Ahead<64) {
-                Set.Moves.Add((byte)Ahead);
-                if(From%8>0) Set.Moves.Add((byte)(Ahead-1));
-                if(From%8<7) Set.Moves.Add((byte)(Ahead+1));
+        static GamePieceMoveSet[] Steps(int Ahead,out byte[] TotalMoves) {
+            GamePieceMoveSet[] Sets=new GamePieceMoveSet[64];
+            TotalMoves=new byte[64];
+            for(int I=0;I<64;I++) {
+                Sets[I]=new GamePieceMoveSet();
+                for(int C=-1;C<2;C++) {
+                    if(I+Ahead>=0&&I+Ahead<64&&(uint)(I%8+C)<8) Sets[I].Moves.Add((byte)(I+Ahead+C));
+                }
+                TotalMoves[I]=(byte)Sets[I].Moves.Count;
             }
-            return Set;
+            return Sets;
         }
 
         internal Board() {
