@@ -9,6 +9,8 @@ namespace BreakthroughApp.Model {
         internal GamePieceColor?[] Squares=new GamePieceColor?[64];
         internal GamePieceColor WhoseMove;
         internal GamePieceColor? Winner;
+        byte[] Chosen;
+        const int Loss=-100000;
 
         static Board() {
             MoveArrays.WhitePawnMoves=Steps(-8,out MoveArrays.WhitePawnTotalMoves);
@@ -50,6 +52,48 @@ namespace BreakthroughApp.Model {
             Squares[From]=null;
             if(To/8==(WhoseMove==GamePieceColor.White?0:7)) Winner=WhoseMove;
             WhoseMove=WhoseMove==GamePieceColor.White?GamePieceColor.Black:GamePieceColor.White;
+        }
+
+        internal byte[] BestMove(int Depth) {
+            Search(Depth,-int.MaxValue,int.MaxValue,true);
+            return Chosen;
+        }
+
+        int Search(int Depth,int Alpha,int Beta,bool Root) {
+            if(Winner!=null) return Loss-Depth;
+            int Best=0;
+            ulong Key=WhoseMove==GamePieceColor.Black?BoardTT.PRNArray[128]:0;
+            for(int I=0;I<64;I++) {
+                if(Squares[I]!=null) {
+                    Key^=BoardTT.PRNArray[(int)Squares[I]*64+I];
+                    Best+=(Squares[I]==WhoseMove?1:-1)*(10+(Squares[I]==GamePieceColor.White?7-I/8:I/8));
+                }
+            }
+            if(Depth==0) return Best;
+            BoardTTEntry Entry;
+            if(!Root&&BoardTT.Table.TryGetValue(Key,out Entry)&&Entry.Depth>=Depth&&(Entry.Type==BoardTTEntryType.ExactValue
+                ||Entry.Type==BoardTTEntryType.Lowerbound&&Entry.Value>=Beta||Entry.Type==BoardTTEntryType.Upperbound&&Entry.Value<=Alpha)) return Entry.Value;
+            BoardTTEntryType Type=BoardTTEntryType.Upperbound;
+            Best=Loss-Depth;
+            for(byte From=0;From<64&&Alpha<Beta;From++) {
+                foreach(byte To in ValidMoves(From)) {
+                    Board Next=(Board)MemberwiseClone();
+                    Next.Squares=(GamePieceColor?[])Squares.Clone();
+                    Next.MovePiece(From,To);
+                    int Value=-Next.Search(Depth-1,-Beta,-Alpha,false);
+                    if(Value>Best) {
+                        Best=Value;
+                        if(Root) Chosen=new byte[] { From,To };
+                    }
+                    if(Value>Alpha) {
+                        Alpha=Value;
+                        Type=Alpha<Beta?BoardTTEntryType.ExactValue:BoardTTEntryType.Lowerbound;
+                        if(Alpha>=Beta) break;
+                    }
+                }
+            }
+            BoardTT.StoreEntry(Key,new BoardTTEntry { Depth=Depth,Value=Best,Type=Type });
+            return Best;
         }
     }
 }
