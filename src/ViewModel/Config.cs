@@ -1,0 +1,7 @@
+using BreakthroughApp.Model;
+
+namespace BreakthroughApp.ViewModel {
+	public class Config {
+		internal PlayMode Mode;
+	}
+}
