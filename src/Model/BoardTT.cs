@@ -34,7 +34,7 @@ namespace BreakthroughApp.Model {
         /// The first entry stored for a key wins; later stores with the same key are ignored.
         /// </summary>
         internal static void StoreEntry(ulong Key,BoardTTEntry Entry) {
-			if(!(Table.ContainsKey(Key))) {
+			if(!Table.ContainsKey(Key)) {
 				Table[Key]=Entry;
 			}
 		}

@@ -19,11 +19,10 @@ namespace BreakthroughApp.View {
         }
 
         private void BoardView_Loaded(object sender, RoutedEventArgs e) {
-            config = new Config();
             config = (App.Current as App).config;
             // Runs on Loaded, after InitializeComponent has created parentCanvas, which is handed
             // to the view model with the app-wide config.
-            GameStartViewModel view = new GameStartViewModel(parentCanvas,config);
+            new GameStartViewModel(parentCanvas,config);
         }
     }
 }
